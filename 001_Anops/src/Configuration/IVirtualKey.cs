@@ -1,0 +1,23 @@
+using System.Windows.Forms;
+using AltaRix.Generic.ExceptionHandling;
+using AltaRix.Generic.Removals;
+using AltaRix.Generic.Enums;
+using Anops.Configuration.Storage;
+using Anops.Miscellaneous;
+using Anops.Math;
+using AltaRix.Generic.Algorithmns;
+
+namespace Anops.Configuration
+{
+    /// <summary>
+    /// Mouse buttons and keys are matched through one abstraction so either can be mapped to an
+    /// action.
+    /// </summary>
+    internal interface IVirtualKey
+    {
+        bool Conflicts(IVirtualKey other);
+        bool Matches(KeyEventArgs e);
+        bool Matches(MouseEventArgs e);
+        bool Matches(KeyPressEventArgs e);
+    }
+}
