@@ -2,7 +2,7 @@ using System;
 
 namespace AltaRix.SQLite
 {
-	public class DateTimeHelper
+	public static class DateTimeHelper
 	{
 		public static readonly DateTime Epoch = new DateTime(2008, 1, 1, 0, 0, 0);
 
@@ -10,12 +10,12 @@ namespace AltaRix.SQLite
 		/// Integer division drops sub-second parts, and Kind is ignored. For example, 2008-01-01
 		/// 00:01:30.9 gives 90, and dates before 2008 give negative values.
 		/// </summary>
-		public static long DateTimeToEpochSeconds(DateTime value)
+		public static long DateTimeToEpochSeconds(this DateTime value)
 		{
 			return (value.Ticks - Epoch.Ticks)/TimeSpan.TicksPerSecond;
 		}
 
-		public static DateTime EpochSecondsToDateTime(long value)
+		public static DateTime EpochSecondsToDateTime(this long value)
 		{
 			return new DateTime(value*TimeSpan.TicksPerSecond + Epoch.Ticks);
 		}
