@@ -1,10 +1,5 @@
 using System.Windows.Forms;
-using AltaRix.Generic.ExceptionHandling;
-using AltaRix.Generic.Removals;
-using AltaRix.Generic.Enums;
 using Anops.Configuration.Storage;
-using Anops.Miscellaneous;
-using Anops.Math;
 using AltaRix.Generic.Algorithmns;
 
 namespace Anops.Configuration

@@ -21,7 +21,7 @@ namespace Anops.Configuration
 		public VirtualKeyBlock(string title, IVirtualKey key) : this(title, new IVirtualKey[] { key })
 		{
 		}
-		public VirtualKeyBlock(string title, IVirtualKey[] keys)
+		public VirtualKeyBlock(string title, params IVirtualKey[] keys)
 		{
 			this.title = title;
 			this.keys = keys;

@@ -10,13 +10,9 @@ using iTextSharp.text.pdf;
 using System.Collections;
 using Anops.Storage.File;
 using Anops.Storage.Database;
-using AltaRix.Generic.Enums;
-using Anops.Exceptions;
-using AltaRix.Generic.ExceptionHandling;
 using Anops.Training;
 using Anops.Configuration.Storage;
 using Anops.Forms.Analyser;
-using Anops.Miscellaneous;
 
 namespace Anops.Pdf
 {

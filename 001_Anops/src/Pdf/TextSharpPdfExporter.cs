@@ -44,7 +44,8 @@ namespace Anops.Pdf
 
 			Document pdfDocument = new Document(PageSize.A4);
 			// File.Create overwrites an existing file.
-			PdfWriter.GetInstance(pdfDocument, File.Create(fileName));
+			Stream output = File.Create(fileName);
+			PdfWriter.GetInstance(pdfDocument, output);
 			pdfDocument.Open();
 
 			pdfDocument.AddTitle("Anops Auswertung");
@@ -81,6 +82,7 @@ namespace Anops.Pdf
 			pdfDocument.Add(new Paragraph(String.Format("Gesamte Übungsdauer: {0} Stunden {1} Minuten", sumTotal / 60, sumTotal - 60 * (sumTotal / 60)), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12)));
 
 			pdfDocument.Close();
+			output.Close();
 		}
 
 		public void ExportDetailedPdf(string fileName, IEnumerable<TrainingSession> aSessions, ReportFrequency frequency)
@@ -88,7 +90,8 @@ namespace Anops.Pdf
 			int sum = 0;
 
 			Document pdfDocument = new Document(PageSize.A4);
-			PdfWriter.GetInstance(pdfDocument, File.Create(fileName));
+			Stream output = File.Create(fileName);
+			PdfWriter.GetInstance(pdfDocument, output);
 			pdfDocument.Open();
 
 			pdfDocument.AddTitle("Anops Auswertung");
@@ -144,6 +147,7 @@ namespace Anops.Pdf
 				WritePicture(pdfDocument, oldestSession ?? olderSession, frequency, session, sum, null);
 
 			pdfDocument.Close();
+			output.Close();
 		}
 
 		/// <summary>
@@ -175,12 +179,14 @@ namespace Anops.Pdf
 			VisualFieldCompactPanel panel = new VisualFieldCompactPanel()
 			{
 				IncludeScreenSize = false,
-				AttractionSummary = frequency == ReportFrequency.Weekly ? VisualFieldCompactPanel.AttractionSummaryStyle.Intermediate : VisualFieldCompactPanel.AttractionSummaryStyle.Full,
+				AttractionSummary = frequency == ReportFrequency.Weekly ? VisualFieldCompactPanel.AttractionSummaryStyle.OneWeek : VisualFieldCompactPanel.AttractionSummaryStyle.OneMonth,
 				Session = session
 			};
 
 			panel.Draw(System.Drawing.Graphics.FromImage(image), new System.Drawing.Rectangle(0, 0, 360, 270));
-			iTextSharp.text.Image pdfImage = iTextSharp.text.Image.GetInstance(image, System.Drawing.Imaging.ImageFormat.Png);
+			MemoryStream png = new MemoryStream();
+			image.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+			iTextSharp.text.Image pdfImage = iTextSharp.text.Image.GetInstance(png.ToArray());
 			paragraph.Add(pdfImage);
 
 			pdfDocument.Add(paragraph);

@@ -72,7 +72,7 @@ namespace Anops.Storage
         /// <summary>
         /// Taken from the file timestamp, not from stored settings.
         /// </summary>
-        public DateTime LastModified { get { return File.GetLastWriteTime(filename); } }
+        public DateTime LastModified { get { return System.IO.File.GetLastWriteTime(filename); } }
 
         public string User
         {
@@ -140,7 +140,7 @@ namespace Anops.Storage
                 filename = versionCount == 0 ? basename + ".adb" : basename + "(" + versionCount + ").adb";
                 ++versionCount;
             }
-            while (File.Exists(filename));
+            while (System.IO.File.Exists(filename));
 
             return filename;
         }
@@ -167,7 +167,7 @@ namespace Anops.Storage
         {
             Close();
             // Delete failures are ignored, so the file may remain.
-            try { File.Delete(filename); }
+            try { System.IO.File.Delete(filename); }
             catch { }
         }
         public void Export(string exfilename)
@@ -175,7 +175,7 @@ namespace Anops.Storage
             // The database is closed so the file can be copied. Only a failed copy reopens it;
             // after a successful export it stays closed.
             Close();
-            try { File.Copy(filename, exfilename, true); }
+            try { System.IO.File.Copy(filename, exfilename, true); }
             catch { db.Open(); throw; }
         }
         public void RebuildFromLogs()
@@ -197,7 +197,8 @@ namespace Anops.Storage
                     Situations.Clear();
                     Sessions.Clear();
 
-                    newLogger.ForEach(new TrainingPointHandler(new Trainer(this).Insert));
+                    using (Trainer rebuilder = new Trainer(this))
+                        newLogger.ForEach(new TrainingPointHandler(rebuilder.Insert));
 
                     db.DefaultContext.CommitTransaction();
                 }
@@ -206,7 +207,7 @@ namespace Anops.Storage
             {
                 if (db.DefaultContext.Transaction != null)
                     db.DefaultContext.RollbackTransaction();
-                try { File.Delete(tempfile); }
+                try { System.IO.File.Delete(tempfile); }
                 catch { }
             }
         }

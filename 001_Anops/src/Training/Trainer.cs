@@ -1,9 +1,7 @@
 using System;
-using AltaRix.Generic.Removals;
 using System.Diagnostics;
 using Anops.Storage;
 using Anops.Storage.Database;
-using Anops.Miscellaneous;
 using Anops.Training.Styles;
 using AltaRix.Generic.Algorithmns;
 

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Globalization;
 using Anops.Storage;
 using Anops.Configuration;
-using Anops.Threading;
 using AltaRix.Generic.Algorithmns;
 
 namespace Anops.Training
@@ -45,7 +44,7 @@ namespace Anops.Training
 		}
 
 		/// <summary>
-		/// Rebuilds a stored point; reactionTime is taken as whole seconds, and an empty
+		/// Rebuilds a stored point; reactionTime is taken as whole milliseconds, and an empty
 		/// recognizedShape means nothing was seen.
 		/// </summary>
 		public TrainingPoint(DateTime timestamp, double angleX, double angleY, int reactionTime, float contrast, float size, string shape, string recognizedShape)
@@ -56,7 +55,7 @@ namespace Anops.Training
 
 			angle = new PointF((float) angleX, (float) angleY);
 			this.timestamp = timestamp;
-			this.reactionTime = new TimeSpan(0, 0, 0, reactionTime);
+			this.reactionTime = new TimeSpan(0, 0, 0, 0, reactionTime);
 			this.seenshape = string.IsNullOrEmpty(recognizedShape) ? null : (TrainingpointShapes?) Enum.Parse(typeof(TrainingpointShapes), recognizedShape);
 		}
 

@@ -34,6 +34,7 @@ namespace Anops.Training
             if (Discard > 0)
             {
                 Discard--;
+                return;
             }
 
             if (Discard != 0)

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 
 namespace Anops.Configuration.Storage
 {
-	delegate T ToTypeConverter<T>(String s);
-
 	/// <summary>
 	/// This class defines some utility methods for a configuration storage.
 	/// </summary>

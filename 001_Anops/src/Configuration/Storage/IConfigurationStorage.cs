@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AltaRix.Generic.ExceptionHandling;
 
 namespace Anops.Configuration.Storage
 {

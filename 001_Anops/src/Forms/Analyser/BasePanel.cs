@@ -53,7 +53,7 @@ namespace Anops.Forms.Analyser {
 		protected override void OnPaint(PaintEventArgs e) {
 			if(Session == null) return;
 
-			Draw(e.Graphics, e.ClipRectangle);
+			Draw(e.Graphics, ClientRectangle);
 		}
 
 		protected virtual void OnSessionChanged(System.EventArgs e) {

@@ -43,6 +43,7 @@ namespace Anops.Forms.Analyser
             listBox1.DataSource = new List<TrainingSession>(ProfilesManager.Instance.Current.Sessions);
 
             // Preselects the last session so the viewer is filled when the window opens.
+            listBox1.ClearSelected();
             if (ProfilesManager.Instance.Current.Sessions.Length > 0)
                 listBox1.SelectedIndex = ProfilesManager.Instance.Current.Sessions.Length - 1;
         }

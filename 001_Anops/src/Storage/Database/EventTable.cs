@@ -37,7 +37,7 @@ namespace Anops.Storage.Database
                 c.Parameters["@begin"].Value = (begin != null ? AltaRix.SQLite.DateTimeHelper.DateTimeToEpochSeconds(begin.Value) : Int64.MinValue);
 				c.Parameters["@end"].Value = (end != null ? AltaRix.SQLite.DateTimeHelper.DateTimeToEpochSeconds(end.Value) : Int64.MaxValue);
 
-				context.ForEach(c,
+				ForEach(context, c,
 					delegate(SQLiteDataReader reader)
 					{
 						handler(AltaRix.SQLite.DateTimeHelper.EpochSecondsToDateTime( Convert.ToInt64(reader["timestamp"])), Convert.ToString(reader["text"]));

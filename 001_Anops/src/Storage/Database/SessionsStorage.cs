@@ -155,9 +155,8 @@ namespace Anops.Storage.Database
         {
             BuildCache();
             if (sessions == null || sessions.Length == 0) return new TrainingSession[0];
-            // The session itself matches its own bounds, so it is included in the result along
-            // with earlier sessions that end no later than it.
-            var result = (from sess in sessions where sess.Begin >= session.Begin - duration && sess.End <= session.End
+            // Only sessions that begin before the given one count, so it is never included itself.
+            var result = (from sess in sessions where sess.Begin >= session.Begin - duration && sess.Begin < session.Begin
                           select sess).ToArray();
             return result;
         }

@@ -1,7 +1,4 @@
 using AltaRix.SQLite;
-using AltaRix.SQLite.Query;
-using AltaRix.Diagnostics;
-using log4net;
 
 namespace Anops.Storage.Database
 {

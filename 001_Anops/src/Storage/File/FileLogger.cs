@@ -1,9 +1,7 @@
 using System;
 using System.IO;
-using AltaRix.Generic.Removals;
 using Anops.Configuration.Storage;
 using Anops.Training;
-using AltaRix.Generic.ExceptionHandling;
 
 namespace Anops.Storage.File
 {

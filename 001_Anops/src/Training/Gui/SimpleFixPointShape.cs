@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using Anops.Storage;
 using Anops.Configuration;
 using AltaRix.Generic.Algorithmns;
-using Anops.Training.Gui.Interfaces;
 
 namespace Anops.Training.Gui
 {

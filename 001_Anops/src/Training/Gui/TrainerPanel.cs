@@ -8,7 +8,6 @@ using Anops.Storage;
 using AltaRix.Generic;
 using AltaRix.Generic.Algorithmns;
 using AltaRix.Generic.Components;
-using AltaRix.Generic.Drawing;
 using Timer = System.Windows.Forms.Timer;
 
 namespace Anops.Training.Gui
@@ -126,7 +125,7 @@ namespace Anops.Training.Gui
 					{
 						// Created on the first start only, so the shape follows the profile's
 						// setting at that moment.
-						fixPointShape = FixPointShapes.GetInstance(ProfilesManager.Instance.Current.Settings.FixPoint.Shape);
+						fixPointShape = Configuration.FixPointShapes.GetInstance(ProfilesManager.Instance.Current.Settings.FixPoint.Shape);
 						Controls.Add((Control)fixPointShape);
 						// Toggling makes the shape see a visibility change even though it is
 						// already visible after Controls.Add. Status also needs Visible true to

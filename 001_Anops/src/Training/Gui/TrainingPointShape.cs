@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using AltaRix.Generic.Algorithmns;
 using Anops.Configuration;
-using Anops.Threading;
 using Anops.Storage;
 
 namespace Anops.Training.Gui

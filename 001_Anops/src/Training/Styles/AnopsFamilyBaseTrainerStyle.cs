@@ -4,7 +4,6 @@ using System.Linq;
 using AltaRix.Generic.Algorithmns;
 using System.Windows.Forms;
 using Anops.Configuration;
-using AltaRix.Generic.Math;
 using Anops.Storage;
 
 namespace Anops.Training.Styles {

@@ -45,7 +45,7 @@ namespace Anops.Training.Styles
 		{
 			SlotLocation next = SearchNextLocation(situation);
 			return new TrainingPoint(next.X, next.Y, 1, 
-				RandomNumbers.Chance50Percent() ? TrainingpointShapes.O : TrainingpointShapes.X);
+				RandomNumbers.Chance50Percent() ? TrainingpointShapes.Circle : TrainingpointShapes.Cross);
 		}
 
 		/// <summary>
@@ -57,11 +57,11 @@ namespace Anops.Training.Styles
 			float scoreDelta;
 			if (trainingPoint.WasRecognized)
 			{
-				scoreDelta = ( trainingPoint.Shape == TrainingpointShapes.O ) ? 1f : -0.5f;
+				scoreDelta = ( trainingPoint.Shape == TrainingpointShapes.Circle ) ? 1f : -0.5f;
 			}
 			else
 			{
-				scoreDelta = (trainingPoint.Shape == TrainingpointShapes.O) ? -0.5f : 0f;
+				scoreDelta = (trainingPoint.Shape == TrainingpointShapes.Circle) ? -0.5f : 0f;
 			}
 
 			InsertPoint(situation, trainingPoint, scoreDelta);

@@ -5,8 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 using Anops.Training;
-using Anops.Subjects;
-using Anops.Analysing;
 
 namespace Anops.Forms.Analyser.VisualField
 {

@@ -6,6 +6,7 @@ using Anops.Storage;
 
 namespace Anops.Forms.Analyser.VisualField
 {
+    using Configuration = Anops.Configuration;
     /// <summary>
     /// This panel is drawing a visual field plot but has no interactive elements,
     /// which makes it suitable to print it on paper.

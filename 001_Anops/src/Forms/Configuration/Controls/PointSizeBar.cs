@@ -1,5 +1,4 @@
 using Anops.Forms.Configuration.Controls;
-using AltaRix.Generic.Math;
 
 namespace Anops.Forms.Configuration.Controls {
 	/// <summary>
