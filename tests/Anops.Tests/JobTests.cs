@@ -120,6 +120,11 @@ namespace Anops.Tests
 			string compact = Path.GetTempFileName(), detailed = Path.GetTempFileName();
 			TextSharpPdfExporter.Instance.ExportCompactPdf(compact, profile.Sessions, ReportFrequency.Weekly);
 			TextSharpPdfExporter.Instance.ExportDetailedPdf(detailed, profile.Sessions, ReportFrequency.Monthly);
+			// Both pictures show the April session, after all 12 minutes of training.
+			var reader = new iTextSharp.text.pdf.PdfReader(detailed);
+			string pages = string.Concat(Enumerable.Range(1, reader.NumberOfPages).Select(n => System.Text.Encoding.ASCII.GetString(reader.GetPageContent(n))));
+			reader.Close();
+			Assert.Equal(2, pages.Split(new[] { "Trainingszeit von 0 Stunden 12 Minuten" }, StringSplitOptions.None).Length - 1);
 			foreach (string pdf in new[] { compact, detailed })
 			{
 				string text = File.ReadAllText(pdf);

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Anops.Configuration;
 using Anops.Configuration.Storage;
@@ -48,6 +49,42 @@ namespace Anops.Tests
 			Assert.Equal(new Size(474, 296), config.Size);
 			Assert.Equal(600, config.Distance);
 			Assert.False(config.ConfigurationChanged);
+		}
+
+		[Fact]
+		public void ARefusedOkKeepsTheDialogOpenWithItsEntries()
+		{
+			using (ScreenForm form = new ScreenForm())
+			using (Timer timer = new Timer { Interval = 100 })
+			{
+				form.LoadFrom(NewConfig());
+				form.distanceBox.Value = 600;
+				int step = 0;
+				bool answered = false, keptOpen = false;
+				timer.Tick += delegate
+				{
+					// The first OK is refused with a message box, which is answered here.
+					Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+					if (message != null)
+						message.Close();
+					else if (step == 0)
+					{
+						step = 1;
+						form.BeginInvoke(new Action(() => { form.okButton.PerformClick(); answered = true; }));
+					}
+					else if (step == 1 && answered)
+					{
+						step = 2;
+						keptOpen = form.Visible && form.distanceBox.Value == 600;
+						SelectPreset(form, "19\" TFT 5:4");
+						form.BeginInvoke(new Action(form.okButton.PerformClick));
+					}
+				};
+				timer.Start();
+
+				Assert.Equal(DialogResult.OK, form.ShowDialog());
+				Assert.True(keptOpen);
+			}
 		}
 
 		[Fact]

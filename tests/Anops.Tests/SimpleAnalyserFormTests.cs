@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using Anops.Forms.Analyser;
 using Anops.Forms.Analyser.VisualField;
 using Anops.Storage;
@@ -37,6 +38,22 @@ namespace Anops.Tests
 				form.summaryBox.SelectedIndex = (int)VisualFieldCompactPanel.AttractionSummaryStyle.OneWeek;
 				Assert.Equal(VisualFieldCompactPanel.AttractionSummaryStyle.OneWeek, form.compactPanel.AttractionSummary);
 			}
+		}
+
+		[Fact]
+		public void TheVisualFieldDrawsItsTopRow()
+		{
+			TestSupport.ConfigureScreen();
+			Profile profile = TestSupport.SelectNewProfile(AnopsTrainerStyle.Instance);
+			using (Trainer trainer = new Trainer(profile))
+				trainer.Insert(new TrainingPoint(new[] { DateTime.Now.AddHours(-1).ToString("yyyyMMddHHmmss"), "3.5", "20.5", "400", "1", "1", "Dot", "Dot" }));
+
+			var panel = new VisualFieldScorePanel { Session = profile.Sessions[0] };
+			Assert.Equal(20, panel.Dimension.Max.Y);
+			// 30 x 36 slots in 400 x (400 - 35) px give 10 px slots; slot (3, 20) is the top row's 19th.
+			var image = new Bitmap(400, 400);
+			panel.Draw(Graphics.FromImage(image), new Rectangle(0, 0, 400, 400));
+			Assert.Equal(panel[3, 20].Value.ToArgb(), image.GetPixel(185, 5).ToArgb());
 		}
 	}
 }

@@ -119,8 +119,10 @@ namespace Anops.Pdf
 				if (olderSession == null)
 					olderSession = newsession;
 
+				sum += (int)newsession.Duration.TotalMinutes;
+
 				// A picture is written for the session that opens a new period. Its training time
-				// covers only the sessions before it, because sum is increased afterwards.
+				// includes the session itself.
 				if (WritePicture(pdfDocument, session, frequency, newsession, sum, null))
 				{
 					oldestSession = session;
@@ -137,7 +139,6 @@ namespace Anops.Pdf
 				}
 
 				session = newsession;
-				sum += (int)newsession.Duration.TotalMinutes;
 			}
 
 			// The last session gets a final picture with the full total. It is compared against

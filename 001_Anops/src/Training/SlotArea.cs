@@ -28,9 +28,8 @@ namespace Anops.Training
         {
             get
             {
-                // Unlike Width, this has no +1, so Height counts one row fewer than Slots() yields
-                // per column.
-                return this.Max.Y - this.Min.Y;
+                // Both bounds are inclusive, so Min.Y equal to Max.Y gives a height of 1.
+                return this.Max.Y - this.Min.Y + 1;
             }
         }
 

@@ -394,7 +394,6 @@ namespace Anops.Forms.Configuration
 			// 
 			// okButton
 			// 
-			this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.okButton.Name = "okButton";
 			this.okButton.Size = new System.Drawing.Size(90, 25);
 			this.okButton.TabIndex = 0;

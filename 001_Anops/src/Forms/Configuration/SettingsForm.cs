@@ -151,7 +151,10 @@ namespace Anops.Forms.Configuration
 			if (error != null)
 			{
 				MessageBox.Show(error, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-				DialogResult = DialogResult.None;
+			}
+			else
+			{
+				DialogResult = DialogResult.OK;
 			}
 		}
 	}

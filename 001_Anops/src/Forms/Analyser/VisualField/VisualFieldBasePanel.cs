@@ -270,9 +270,9 @@ namespace Anops.Forms.Analyser.VisualField
             size.Width = slotSize.Width * Dimension.Width;
             size.Height = slotSize.Height * Dimension.Height;
 
-            // The origin sits |Min.X| slots from the left and |Max.Y| slots from the top. Example:
-            // Min.X = -10 and Max.Y = 5 with 20 px slots give (200, 100).
-            centerPoint = new Point(Math.Abs(Dimension.Min.X) * slotSize.Width, Math.Abs(Dimension.Max.Y) * slotSize.Height);
+            // The origin sits |Min.X| slots from the left and |Max.Y| + 1 slots from the top, below
+            // the row Max.Y. Example: Min.X = -10 and Max.Y = 5 with 20 px slots give (200, 120).
+            centerPoint = new Point(Math.Abs(Dimension.Min.X) * slotSize.Width, (Math.Abs(Dimension.Max.Y) + 1) * slotSize.Height);
         }
 
         #region Windows Form Designer generated code
