@@ -3,7 +3,9 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Anops.Storage;
+using AltaRix.Generic.Colors;
 using Anops.Training.Gui;
+using Anops.Training.Gui.FixPointShapes.ColorAnimator;
 using Anops.Training.Styles;
 using Xunit;
 
@@ -37,6 +39,13 @@ namespace Anops.Tests
 				Assert.Equal(1, confirmed);
 				Assert.Equal(AnimationDrawingShape.Dot, game.Shape);
 			}
+		}
+
+		[Fact]
+		public void TheColourAnimationEndsOnItsLastStop()
+		{
+			var animator = new LabLuminance50AAnimator(); // last stop (50, 53.05, 17.99), blended in whole numbers
+			Assert.Equal(ColorSpaceConverter.LabtoRGB(new ColorSpaceConverter.CIELab(50, 53, 17)), animator.getColor(10, 10));
 		}
 
 		private static bool IsLeft(GameFixPointShape game)

@@ -89,12 +89,15 @@ namespace Anops.Tests
 			var profile = new Profile(ProfileWithLoggedSession(new DateTime(2026, 3, 2, 10, 0, 0), 12));
 			ProfilesManager.Instance.Select(profile);
 			TrainingSession session = Assert.Single(profile.Sessions);
+			Assert.Null(profile.Situations[session]);
 
 			profile.Reconstruct(null);
 
 			TrainingSituation situation = profile.Situations[session];
 			Assert.NotNull(situation);
 			Assert.NotEmpty(situation.NonEmptySlots());
+			profile.Situations.Clear();
+			Assert.Null(profile.Situations[session]);
 		}
 
 		[Fact]
@@ -121,10 +124,7 @@ namespace Anops.Tests
 			TextSharpPdfExporter.Instance.ExportCompactPdf(compact, profile.Sessions, ReportFrequency.Weekly);
 			TextSharpPdfExporter.Instance.ExportDetailedPdf(detailed, profile.Sessions, ReportFrequency.Monthly);
 			// Both pictures show the April session, after all 12 minutes of training.
-			var reader = new iTextSharp.text.pdf.PdfReader(detailed);
-			string pages = string.Concat(Enumerable.Range(1, reader.NumberOfPages).Select(n => System.Text.Encoding.ASCII.GetString(reader.GetPageContent(n))));
-			reader.Close();
-			Assert.Equal(2, pages.Split(new[] { "Trainingszeit von 0 Stunden 12 Minuten" }, StringSplitOptions.None).Length - 1);
+			Assert.Equal(2, Captions(detailed, "Trainingszeit von 0 Stunden 12 Minuten"));
 			foreach (string pdf in new[] { compact, detailed })
 			{
 				string text = File.ReadAllText(pdf);
@@ -132,6 +132,33 @@ namespace Anops.Tests
 				Assert.Contains("/Type/Page", text);
 				File.Delete(pdf);
 			}
+		}
+
+		/// <summary>How often the PDF's page content holds the caption.</summary>
+		private static int Captions(string pdf, string caption)
+		{
+			var reader = new iTextSharp.text.pdf.PdfReader(pdf);
+			string pages = string.Concat(Enumerable.Range(1, reader.NumberOfPages).Select(n => System.Text.Encoding.ASCII.GetString(reader.GetPageContent(n))));
+			reader.Close();
+			return pages.Split(new[] { caption }, StringSplitOptions.None).Length - 1;
+		}
+
+		[Fact]
+		public void ADetailedReportOfSessionsInOneMonthHoldsTheirPicture()
+		{
+			TestSupport.ConfigureScreen();
+			Profile profile = TestSupport.SelectNewProfile(AnopsTrainerStyle.Instance);
+			foreach (int day in new[] { 2, 9 })
+			{
+				var session = new TrainingSession(Guid.NewGuid(), new DateTime(2026, 3, day, 10, 0, 0), TimeSpan.FromMinutes(10));
+				profile.Sessions.Save(session);
+				profile.Situations[session] = new TrainingSituation();
+			}
+
+			string detailed = Path.GetTempFileName();
+			TextSharpPdfExporter.Instance.ExportDetailedPdf(detailed, profile.Sessions, ReportFrequency.Monthly);
+			Assert.Equal(1, Captions(detailed, "Trainingszeit von 0 Stunden 20 Minuten"));
+			File.Delete(detailed);
 		}
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using Anops.Configuration;
 using Anops.Configuration.Storage;
 using Anops.Storage;
@@ -26,6 +27,15 @@ namespace Anops.Tests
 			Assert.True(VirtualKeyBlocks.Find("Pfeil nach unten").Conflicts(VirtualKeyBlocks.Find("Pfeil nach oben oder unten")));
 			Assert.False(VirtualKeyBlocks.Find("Tastenreihe Q - P").Conflicts(VirtualKeyBlocks.Find("Tastenreihe Y - M")));
 			Assert.False(VirtualKeyBlocks.Find("Linke Maustaste").Conflicts(VirtualKeyBlocks.Find("Leertaste")));
+		}
+
+		[Fact]
+		public void AModifierKeyBlockAnswersOnlyToItsOwnKey()
+		{
+			VirtualKeyBlock control = VirtualKeyBlocks.Find("Strg-Taste");
+			Assert.True(control.Matches(new KeyEventArgs(Keys.ControlKey | Keys.Control)));
+			Assert.False(control.Matches(new KeyEventArgs(Keys.A | Keys.Control)));
+			Assert.False(control.Matches(new KeyEventArgs(Keys.ShiftKey | Keys.Shift)));
 		}
 
 		[Theory]

@@ -47,8 +47,14 @@ namespace Anops.Tests
 			settings.FixPoint.Timeout = 25;
 			settings.Keymapping.FixPoint = VirtualKeyBlocks.Find("Pfeil nach links oder rechts");
 			settings.Keymapping.TrainingPointO = VirtualKeyBlocks.Find("Tastenreihe A - L");
+			string exported = Path.GetTempFileName();
+			profile.Export(exported); // the profile stays usable after its export
 			settings.Session.Timeout = 45;
 			profile.Close();
+			var copy = new Profile(exported);
+			Assert.Equal(profile.Title, copy.Title);
+			copy.Close();
+			File.Delete(exported);
 
 			var reopened = new Profile(profile.FileName);
 			Settings reread = reopened.Settings;

@@ -47,6 +47,38 @@ namespace Anops.Tests
 		}
 
 		[Fact]
+		public void EventsInTheSameSecondAreAllKept()
+		{
+			string file = Path.GetTempFileName();
+			try
+			{
+				using (var db = new ProfileDatabase(file, true))
+				{
+					db.Events.Insert(db.DefaultContext, Now, "AttractionLost");
+					db.Events.Insert(db.DefaultContext, Now.AddMilliseconds(300), "AttractionMissed");
+					int count = 0;
+					db.Events.ForEach(db.DefaultContext, null, null, delegate { count++; });
+					Assert.Equal(2, count);
+				}
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
+
+		[Fact]
+		public void IncludingASlotInACopyOfEmptyLeavesEmptyAsItWas()
+		{
+			SlotArea area = SlotArea.Empty;
+			area.Include(3, -2);
+			Assert.Equal(3, area.Max.X);
+			Assert.Equal(-2, area.Min.Y);
+			Assert.Equal(0, SlotArea.Empty.Max.X);
+			Assert.Equal(0, SlotArea.Empty.Min.Y);
+		}
+
+		[Fact]
 		public void TheSessionsBeforeOneInATimeSpanAreTheEarlierOnesInRange()
 		{
 			SessionsStorage sessions = TestSupport.SelectNewProfile(AnopsTrainerStyle.Instance).Sessions;

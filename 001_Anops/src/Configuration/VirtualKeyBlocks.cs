@@ -192,9 +192,9 @@ namespace Anops.Configuration
 		}
 		public bool Matches(KeyEventArgs e)
 		{
-			// Needs at least one modifier held, and then matches when KeyData shares any bit with
-			// the key.
-			return e.Modifiers != Keys.None && (e.KeyData & this.key) != Keys.None;
+			// Needs at least one modifier held, and then matches only when the pressed key is this
+			// modifier key itself.
+			return e.Modifiers != Keys.None && e.KeyCode == this.key;
 		}
 		public bool Matches(MouseEventArgs e)
 		{

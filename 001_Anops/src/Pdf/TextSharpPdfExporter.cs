@@ -110,15 +110,11 @@ namespace Anops.Pdf
 				default: throw new NotImplementedException();
 			}
 
-			TrainingSession session = null, olderSession = null, oldestSession = null;
+			TrainingSession session = null, oldestSession = null;
 			int counter = 0;
 
 			foreach (TrainingSession newsession in aSessions)
 			{
-				// Keeps the first session for the final comparison.
-				if (olderSession == null)
-					olderSession = newsession;
-
 				sum += (int)newsession.Duration.TotalMinutes;
 
 				// A picture is written for the session that opens a new period. Its training time
@@ -142,10 +138,10 @@ namespace Anops.Pdf
 			}
 
 			// The last session gets a final picture with the full total. It is compared against
-			// the last session before the most recent period change, or against the first session
-			// if there was none.
+			// the last session before the most recent period change, or against itself, which is
+			// always drawn, if there was none.
 			if (session != null)
-				WritePicture(pdfDocument, oldestSession ?? olderSession, frequency, session, sum, null);
+				WritePicture(pdfDocument, oldestSession ?? session, frequency, session, sum, null);
 
 			pdfDocument.Close();
 			output.Close();

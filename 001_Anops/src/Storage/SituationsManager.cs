@@ -50,6 +50,7 @@ namespace Anops.Storage
         public void Clear()
         {
             situations.Clear();
+            situationsCache.Clear();
         }
 
         /// <summary>
@@ -61,7 +62,7 @@ namespace Anops.Storage
             {
                 Console.Error.WriteLine("Sitzung vom {0} muss rekonstruiert werden", session.Begin);
 
-                situations.Save(session, logs.Replay(session));
+                this[session] = logs.Replay(session);
             }
         }
     }

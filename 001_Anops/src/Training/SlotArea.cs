@@ -60,13 +60,12 @@ namespace Anops.Training
 
         /// <summary>
         /// Widens the bounds just enough to cover the given slot; Empty starts out covering (0, 0).
+        /// New bounds are set, so copies of this area, such as Empty, keep theirs.
         /// </summary>
         public void Include(int x, int y)
         {
-            this.Min.X = Math.Min(this.Min.X, x);
-            this.Max.X = Math.Max(this.Max.X, x);
-            this.Min.Y = Math.Min(this.Min.Y, y);
-            this.Max.Y = Math.Max(this.Max.Y, y);
+            this.Min = new SlotLocation(Math.Min(this.Min.X, x), Math.Min(this.Min.Y, y));
+            this.Max = new SlotLocation(Math.Max(this.Max.X, x), Math.Max(this.Max.Y, y));
         }
 
         /// <summary>

@@ -37,7 +37,9 @@ namespace Anops.Training
 					{
 						if (text.Equals("AttractionLost"))
 						{
-							attractedTime += (timestamp - lastTimestamp);
+							// A second loss without a restore between them adds nothing.
+							if (isAttracted)
+								attractedTime += (timestamp - lastTimestamp);
 							isAttracted = false;
 							lastTimestamp = timestamp;
 						}

@@ -178,6 +178,8 @@ namespace Anops.Forms.Analyser
             {
                 components.Dispose();
             }
+            if (disposing)
+                exportDialog.Dispose();
             base.Dispose(disposing);
         }
 

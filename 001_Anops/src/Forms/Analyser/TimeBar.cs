@@ -53,7 +53,9 @@ namespace Anops.Forms.Analyser
 			if (Session == null) return 0;
 
 			// Calculate title height and display title
-			SizeF titleSize = DrawStringCentered(g, "Aufmerksamkeitsverlauf (Übersicht)", rectangle.Left + (rectangle.Width / 2), rectangle.Top, new Font(Font, FontStyle.Bold));
+			Font titleFont = new Font(Font, FontStyle.Bold);
+			SizeF titleSize = DrawStringCentered(g, "Aufmerksamkeitsverlauf (Übersicht)", rectangle.Left + (rectangle.Width / 2), rectangle.Top, titleFont);
+			titleFont.Dispose();
 			int titleHeight = (int)Math.Ceiling(titleSize.Height) + 10;
 
 			// Calculate the date lables on the X axis
@@ -106,7 +108,7 @@ namespace Anops.Forms.Analyser
 			DrawStringCentered(g, Session.Begin.ToShortDateString(), barLeft + offset * 4 + 2, barTop + 80 + 5, Font);
 
 			// Draw 'today' bar
-			g.FillRectangle(new SolidBrush(Color.FromName("Highlight")), barLeft + offset * 4, barTop, 4, 80);
+			g.FillRectangle(SystemBrushes.Highlight, barLeft + offset * 4, barTop, 4, 80);
 
 			// Draw sessions
 			for (int i = 0; i < ProfilesManager.Instance.Current.Sessions.Length; ++i)
@@ -158,7 +160,9 @@ namespace Anops.Forms.Analyser
 		private int PaintSession(Graphics g, Rectangle rectangle, TrainingSession session)
 		{
 			// Calculate title height and display title
-			SizeF titleSize = DrawStringCentered(g, "Ausgewählte Sitzung", rectangle.Left + (rectangle.Width / 2), rectangle.Top, new Font(Font, FontStyle.Bold));
+			Font titleFont = new Font(Font, FontStyle.Bold);
+			SizeF titleSize = DrawStringCentered(g, "Ausgewählte Sitzung", rectangle.Left + (rectangle.Width / 2), rectangle.Top, titleFont);
+			titleFont.Dispose();
 			int titleHeight = (int)Math.Ceiling(titleSize.Height) + 5;
 
 			int top = rectangle.Top + titleHeight;
@@ -235,6 +239,7 @@ namespace Anops.Forms.Analyser
 
 			g.FillRectangle(Brushes.Red, barLeft + legendWidth, legendTop + top - titleHeight, 10, 10);
 			g.DrawString("Aufmerksamkeit verloren", Font, Brushes.Black, new RectangleF(barLeft + legendWidth + 15, legendTop + top - titleHeight, legendWidth - 15, 10), legendFormat);
+			legendFormat.Dispose();
 
 			legendTop += 15;
 

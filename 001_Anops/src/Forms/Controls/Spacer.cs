@@ -29,9 +29,10 @@ namespace Anops.Forms.Controls
 
       // Line sits vertically centred within the area left after top and bottom margins, e.g.
       // height 20 with margins 2 and 4 gives y = 2 + 7 = 9.
-      e.Graphics.DrawLine(new Pen(ForeColor), Margin.Left,
-        Margin.Top + h2, Width - Margin.Right,
-        Margin.Top + h2);
+      using (var pen = new Pen(ForeColor))
+        e.Graphics.DrawLine(pen, Margin.Left,
+          Margin.Top + h2, Width - Margin.Right,
+          Margin.Top + h2);
     }
 
     private void InitializeComponent()

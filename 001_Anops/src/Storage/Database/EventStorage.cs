@@ -17,20 +17,19 @@ namespace Anops.Storage.Database
         private void Insert( String text )
         {
             // Each event gets its own thread, so callers never wait on the database. Because of
-            // that, the order in which events are written is not guaranteed.
+            // that, the order in which events are written is not guaranteed; the time is taken here.
             System.Threading.Thread bgthread = new System.Threading.Thread( this.Background_Insert );
-            bgthread.Start( text );
+            bgthread.Start( new object[] { System.DateTime.Now, text } );
         }
 
-        private void Background_Insert(object txt)
+        private void Background_Insert(object timeAndText)
         {
             // Locking the shared context keeps the background inserts from using it at the same
             // time.
             lock(this.context)
             {
-                // The timestamp is taken on the background thread when the write runs, not when
-                // the event was raised.
-                this.Insert(System.DateTime.Now, (String) txt);
+                // The timestamp was taken when the event was raised, not when the write runs.
+                this.Insert((DateTime) ((object[]) timeAndText)[0], (String) ((object[]) timeAndText)[1]);
             }
         }
 

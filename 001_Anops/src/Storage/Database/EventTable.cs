@@ -12,12 +12,12 @@ namespace Anops.Storage.Database
     internal sealed class EventTable : AltaRix.SQLite.Table
     {
         /// <summary>
-        /// The timestamp is the primary key in whole seconds, so two events in the same second
-        /// collide.
+        /// The timestamp is kept in whole seconds and is no key, so events in the same second are
+        /// all kept.
         /// </summary>
         public EventTable()
             : base("events", new AltaRix.SQLite.Column[] {
-                new AltaRix.SQLite.Column("timestamp", "INTEGER", "PRIMARY KEY"),
+                new AltaRix.SQLite.Column("timestamp", "INTEGER"),
                 new AltaRix.SQLite.Column("text", "VARCHAR") })
 		{
 		}
@@ -47,7 +47,8 @@ namespace Anops.Storage.Database
 
 		public void Insert(AltaRix.SQLite.DatabaseContext context, DateTime timestamp, String eventText)
 		{
-            // INSERT OR REPLACE means a later event in the same second overwrites the earlier one.
+            // The timestamp is no key, so a later event in the same second is added beside the
+            // earlier one.
             using (SQLiteCommand c = new SQLiteCommand(string.Format("INSERT OR REPLACE INTO [{0}] ([timestamp], [text]) VALUES (@timestamp, @text);", this.Name)))
 			{
 				c.Parameters.Add("@timestamp", DbType.Int64);

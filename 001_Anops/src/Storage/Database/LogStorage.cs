@@ -15,6 +15,7 @@ namespace Anops.Storage.Database
 		private readonly DatabaseContext context;
 		private readonly LogTable storage;
 		private readonly ITrainerStyle trainer;
+		private bool importing;
 
 		public LogStorage(DatabaseContext context, LogTable storage, ITrainerStyle trainer)
 		{
@@ -34,12 +35,15 @@ namespace Anops.Storage.Database
 		public void Import(ILogger source)
 		{
 			this.context.BeginTransaction();
-			source.ForEach(new TrainingPointHandler(this.Insert));
+			this.importing = true;
+			try { source.ForEach(new TrainingPointHandler(this.Insert)); }
+			finally { this.importing = false; }
 			this.context.CommitTransaction();
 		}
 		/// <summary>
 		/// Returns before the row is written: the write runs on its own thread, and the lock on the
-		/// context lets only one such write run at a time. Nothing is written unless the
+		/// context lets only one such write run at a time. During Import the row is written before
+		/// it returns, inside the import's transaction. Nothing is written unless the
 		/// registration is valid and, when a profile is active, its trainer style is allowed.
 		/// </summary>
 		public void Insert(TrainingPoint pt)
@@ -52,7 +56,7 @@ namespace Anops.Storage.Database
 					ProfilesManager.Instance.Current.TrainerStyle))
 				return;
 			// perform the operation
-			Thread thread = new Thread(delegate()
+			ThreadStart write = delegate()
 			{
 				lock (context)
 				{
@@ -63,8 +67,9 @@ namespace Anops.Storage.Database
 						pt.ReactionTime.Ticks / TimeSpan.TicksPerMillisecond, pt.Contrast, pt.Size,
 						pt.Shape.ToString(), pt.SeenShape == null ? String.Empty : pt.SeenShape.ToString());
 				}
-			});
-			thread.Start();			
+			};
+			if (this.importing) write();
+			else new Thread(write).Start();
 		}
 		/// <summary>
 		/// Only the rows the table hands back for session.End go to the builder.

@@ -77,12 +77,14 @@ namespace Anops.Storage.File
                         continue;
                     else
                         pt = new TrainingPoint(line.Split(','));
-
-                    handler(pt);
                 }
                 catch
                 {
+                    continue;
                 }
+
+                // Outside the try, so a failing handler is reported to the caller.
+                handler(pt);
             }
         }
 

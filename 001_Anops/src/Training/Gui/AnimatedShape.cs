@@ -18,7 +18,7 @@ namespace Anops.Training.Gui
 		private int animationSteps = 10;
 		private Color baseColor = Color.White;
 		private int brightnessDelta = 20;
-		private Brush currentBrush = Brushes.White;
+		private Brush currentBrush = new SolidBrush(Color.White);
 		private Pen currentPen = new Pen(Brushes.White, 3);
 		private Size currentSize = new Size(0, 0);
 		private Size minSize = new Size(0, 0);
@@ -81,6 +81,8 @@ namespace Anops.Training.Gui
 			{
 				if (baseColor == value) return;
 				baseColor = value;
+				currentBrush.Dispose();
+				currentPen.Dispose();
 				currentBrush = new SolidBrush(BaseColor);
 				currentPen = new Pen(BaseColor, 3);
 				Invalidate();
@@ -154,6 +156,8 @@ namespace Anops.Training.Gui
 			base.OnPaint(e);
 			if (!animationTimer.Enabled)
 			{
+				currentBrush.Dispose();
+				currentPen.Dispose();
 				currentBrush = new SolidBrush(BaseColor);
 				currentPen = new Pen(currentBrush, 3);
 				// One pixel less than the control so that edge strokes stay inside the client
@@ -172,6 +176,7 @@ namespace Anops.Training.Gui
 				case AnimationDrawingShape.Circle:
 					// The circle uses a 6 px pen and is inset by that width so the stroke is not
 					// clipped.
+					currentPen.Dispose();
 					currentPen = new Pen(currentBrush, 6);
 					currentRectangle.Inflate(-(int)currentPen.Width, -(int)currentPen.Width);
 					e.Graphics.DrawEllipse(currentPen, currentRectangle);
@@ -228,6 +233,9 @@ namespace Anops.Training.Gui
 			// which is 3 s by default (10 × 2 × 150 ms).
 			int step = SawTooth(animationStep, AnimationSteps * 2);
 			Color color = getAnimationColor(step);
+			// The previous brush and pen are released before they are replaced.
+			currentBrush.Dispose();
+			currentPen.Dispose();
 			currentBrush = new SolidBrush(color);
 			currentPen = new Pen(color, 3);
 			currentSize = getAnimationShapeSize(step);

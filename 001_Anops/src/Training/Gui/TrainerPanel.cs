@@ -314,13 +314,15 @@ namespace Anops.Training.Gui
 			if (this.IsInDesignMode()) return;
 			// draw background
 			Color backgroundColor = Color.FromArgb(0, 33, 74);
-			e.Graphics.FillRectangle(new SolidBrush(backgroundColor), e.ClipRectangle);
+			using (Brush backgroundBrush = new SolidBrush(backgroundColor))
+				e.Graphics.FillRectangle(backgroundBrush, e.ClipRectangle);
 			// draw demo mode
 			if (!SystemSettings.Current.Registration.IsTrainerAllowed(ProfilesManager.Instance.Current.TrainerStyle))
 			{
 				e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
-				e.Graphics.DrawString("DEMO-MODUS",
-					demoFont, new SolidBrush(Color.FromArgb(0, 74, 69)), demoLocation);
+				using (Brush demoBrush = new SolidBrush(Color.FromArgb(0, 74, 69)))
+					e.Graphics.DrawString("DEMO-MODUS",
+						demoFont, demoBrush, demoLocation);
 			}
 			// draw fix point hint
 			if (attractionMissedCounter >= MISSED_FIXPOINTS_BEFORE_HINT)
@@ -354,9 +356,10 @@ namespace Anops.Training.Gui
 					}
 				}
 
-				e.Graphics.DrawString(FIXPOINT_HINT_MSG,
-					fixpointHintFont,
-					new SolidBrush(FIXPOINT_HINT_COLOR), x, y);
+				using (Brush hintBrush = new SolidBrush(FIXPOINT_HINT_COLOR))
+					e.Graphics.DrawString(FIXPOINT_HINT_MSG,
+						fixpointHintFont,
+						hintBrush, x, y);
 			}
 		}
 
@@ -452,6 +455,12 @@ namespace Anops.Training.Gui
 			if (disposing && (components != null))
 			{
 				components.Dispose();
+			}
+			if (disposing)
+			{
+				sessionTimeoutTimer.Dispose();
+				demoFont.Dispose();
+				fixpointHintFont.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -172,12 +172,13 @@ namespace Anops.Forms.Analyser.VisualField
 
                 if (color != null)
                 {
-                    g.FillRectangle(
-                        new SolidBrush(color.Value),
-                        location.X * slotSize.Width + centerPoint.X,
-                        centerPoint.Y - (location.Y + 1) * slotSize.Height,
-                        slotSize.Width,
-                        slotSize.Height);
+                    using (Brush brush = new SolidBrush(color.Value))
+                        g.FillRectangle(
+                            brush,
+                            location.X * slotSize.Width + centerPoint.X,
+                            centerPoint.Y - (location.Y + 1) * slotSize.Height,
+                            slotSize.Width,
+                            slotSize.Height);
                 }
             }
         }

@@ -147,7 +147,8 @@ namespace Anops.Forms.Analyser.VisualField
             Rectangle rectangle = new Rectangle((int)g.VisibleClipBounds.X + (int)g.VisibleClipBounds.Width - width - 1, 1, width, height);
 
             // Create a translucent background.
-            g.FillRectangle(new SolidBrush(Color.FromArgb(127, Color.White)), rectangle);
+            using (Brush background = new SolidBrush(Color.FromArgb(127, Color.White)))
+                g.FillRectangle(background, rectangle);
             g.DrawRectangle(Pens.Black, rectangle);
             // The text rectangle is shrunk by 5 pixels on each side so the string does not touch
             // the border.

@@ -24,12 +24,12 @@ namespace Anops.Forms.Configuration.Controls
             {
                 return (String)this.SelectedItem;
             }
-            // An unknown title falls back to the first entry.
+            // An unknown title has no index, so the lookup throws and falls back to the first entry.
             set
             {
                 try
                 {
-                    this.SelectedItem = value;
+                    this.SelectedItem = this.Items[this.Items.IndexOf(value)];
                 }
                 catch
                 {

@@ -34,16 +34,16 @@ namespace Anops.Training.Gui.FixPointShapes.ColorAnimator
 
         public override Color getColor(int currentStep, int totalSteps)
         {
-            // The step fraction v is mapped to a segment index i, e.g. with 3 stops and v = 0.5, i
-            // = 1 and the blend runs from stop 1 to stop 2.
+            // The step fraction v is mapped to one of the Count - 1 segments between the stops,
+            // e.g. with 3 stops and v = 0.75, i = 1 and the blend runs from stop 1 to stop 2.
             double v = (double)currentStep / (double)totalSteps;
-            int i = (int)(v * (double)colors.Count);
+            int i = (int)(v * (double)(colors.Count - 1));
             int j = i + 1;
 
 
-            // Near the end of the range, j would pass the last stop, so both indices are shifted
-            // back and the last segment is extrapolated instead. This needs at least two stops, or
-            // i becomes negative.
+            // At the end of the range (v = 1), j would pass the last stop, so both indices are
+            // shifted back and the last segment ends on the last stop. This needs at least two
+            // stops, or i becomes negative.
             while (j >= colors.Count)
             {
                 j--;
@@ -53,10 +53,10 @@ namespace Anops.Training.Gui.FixPointShapes.ColorAnimator
 
             CIELab A = colors[i];
             CIELab B = colors[j];
-            // vd0 is the position inside the segment, e.g. with v = 0.5 and 3 stops, d0 = 1/3 and
+            // vd0 is the position inside the segment, e.g. with v = 0.75 and 3 stops, d0 = 1/2 and
             // vd0 = 0.5.
-            double d0 = (double)i / (double)(colors.Count);
-            double vd0 = (v - d0) * ((double)colors.Count);
+            double d0 = (double)i / (double)(colors.Count - 1);
+            double vd0 = (v - d0) * ((double)(colors.Count - 1));
             // The Lab components are truncated to integers before they are converted to RGB.
             int L1 = (int)(A.L + (B.L - A.L) * vd0);
             int A1 = (int)(A.A + (B.A - A.A) * vd0);
