@@ -38,7 +38,7 @@ namespace AltaRix.SQLite
 
 			// DefaultContext is the first context acquired, so it runs on the master connection.
 			// All table checks and creation happen in one transaction, so a SQLiteException rolls
-			// back every table made in this call.
+			// back every table made in this call and closes the connection again.
 			this.DefaultContext.BeginTransaction();
 			try
 			{
@@ -61,6 +61,7 @@ namespace AltaRix.SQLite
 			catch (SQLiteException)
 			{
 				this.DefaultContext.RollbackTransaction();
+				this.masterConnection.Close();
 				throw;
 			}
 		}
