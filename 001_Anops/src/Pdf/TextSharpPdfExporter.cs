@@ -180,9 +180,11 @@ namespace Anops.Pdf
 				Session = session
 			};
 
-			panel.Draw(System.Drawing.Graphics.FromImage(image), new System.Drawing.Rectangle(0, 0, 360, 270));
+			using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(image))
+				panel.Draw(graphics, new System.Drawing.Rectangle(0, 0, 360, 270));
 			MemoryStream png = new MemoryStream();
 			image.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+			image.Dispose();
 			iTextSharp.text.Image pdfImage = iTextSharp.text.Image.GetInstance(png.ToArray());
 			paragraph.Add(pdfImage);
 

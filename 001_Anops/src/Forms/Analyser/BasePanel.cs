@@ -46,6 +46,7 @@ namespace Anops.Forms.Analyser {
 			SizeF size = g.MeasureString(s, font);
 
 			g.DrawString(s, font, Brushes.Black, new RectangleF(new PointF(centerX - (size.Width / 2), top), size), format);
+			format.Dispose();
 			
 			return size;
 		}

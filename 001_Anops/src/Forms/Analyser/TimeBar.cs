@@ -116,7 +116,7 @@ namespace Anops.Forms.Analyser
 				TrainingSession session = ProfilesManager.Instance.Current.Sessions[i];
 
 				if (session.Begin.Date < dateFrom) continue;
-				if (session.Begin.Date > dateTill) continue;
+				if (session.Begin.Date >= dateTill) continue;
 
 				TimeSpan duriation = session.Duration;
 				TimeSpan attDuriation = session.AttractionDuration;

@@ -278,6 +278,12 @@ namespace Anops.Training.Gui
 			{
 				components.Dispose();
 			}
+			if (disposing)
+			{
+				animationTimer.Dispose();
+				currentBrush.Dispose();
+				currentPen.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 

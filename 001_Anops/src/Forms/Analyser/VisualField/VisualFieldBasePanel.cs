@@ -152,6 +152,8 @@ namespace Anops.Forms.Analyser.VisualField
                     g.DrawString(i + "°", Font, brush, new Rectangle(centerPoint.X, y - 15, 40, LegendHeight), format);
                 }
             }
+            brush.Dispose();
+            format.Dispose();
         }
 
         /// <summary>
@@ -224,6 +226,8 @@ namespace Anops.Forms.Analyser.VisualField
             g.DrawRectangle(Pens.Black, bounds);
 
             g.DrawString("Legende: ", Font, brush, new Rectangle(bounds.X + 2, bounds.Y + 2, 70, bounds.Height - 4), format);
+            brush.Dispose();
+            format.Dispose();
 
             // Entries start at 80 px, just past the 70 px "Legende" label.
             this.DrawInnerLegend(g, new Rectangle(bounds.X + 80, bounds.Y + 2, bounds.Width - 82, bounds.Height - 4));
@@ -242,9 +246,11 @@ namespace Anops.Forms.Analyser.VisualField
             Rectangle colorRect = new Rectangle(bounds.X, bounds.Y, bounds.Height, bounds.Height);
             Rectangle textRect = new Rectangle(bounds.X + bounds.Height + 5, bounds.Y, bounds.Width - bounds.Height - 5, bounds.Height);
 
-            g.FillRectangle(new SolidBrush(entry.Color), colorRect);
+            using (Brush brush = new SolidBrush(entry.Color))
+                g.FillRectangle(brush, colorRect);
             g.DrawRectangle(Pens.Black, colorRect);
             g.DrawString(entry.Text, Font, Brushes.Black, textRect, format);
+            format.Dispose();
         }
 
         protected void GetSizes(Graphics g, out Size size, out Size slotSize, out Size wholeSize, out Point centerPoint)

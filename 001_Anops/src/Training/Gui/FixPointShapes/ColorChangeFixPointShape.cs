@@ -64,7 +64,7 @@ namespace Anops.Training.Gui.FixPointShapes {
 			changeShapeTimer = new System.Timers.Timer();
 			random = new Random(Guid.NewGuid().GetHashCode());
 			hasAttraction = true;
-			settings = new ColorChangeFixPointShapeSettings();
+			settings = ProfilesManager.Instance.Current.Settings.FixPoint.GetSettingsForFixPointShape(typeof(ColorChangeFixPointShape));
 
 			reactionTimer.Enabled = false;
 			reactionTimer.Tick += reactionTimer_Tick;
@@ -94,8 +94,6 @@ namespace Anops.Training.Gui.FixPointShapes {
 			this.SizeChanged += (sender, args) => {
 				MinSize = new Size(Math.Min(MIN_SIZE.Width, Size.Width), Math.Min(MIN_SIZE.Height, Size.Height));
 			};
-
-			settings = ProfilesManager.Instance.Current.Settings.FixPoint.GetSettingsForFixPointShape(typeof(ColorChangeFixPointShape));
 		}
 
 		protected override Color getAnimationColor(int step) {
