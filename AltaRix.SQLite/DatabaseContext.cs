@@ -215,7 +215,7 @@ namespace AltaRix.SQLite
 
 	public class Table
 	{
-		public static readonly DateTime Epoch = new DateTime(2008, 1, 1, 0, 0, 0);
+		public static readonly DateTime Epoch = DateTimeHelper.Epoch;
 		private readonly IEnumerable<Column> columns;
 		private readonly IEnumerable<Index> indexes;
 		private readonly string name;

@@ -49,7 +49,7 @@ namespace Anops.Configuration
 		public float Size
 		{
 			get { return (float)Formatter.Parse(this.storage["Size"], 1.0); }
-			set { this.storage["Size"] = Formatter.ToString((double)value); }
+			set { this.storage["Size"] = Formatter.ToString(value); }
 		}
 
 		/// <summary>

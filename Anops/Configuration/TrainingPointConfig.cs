@@ -29,12 +29,12 @@ namespace Anops.Configuration
                 if (this.contrast >= 0.0f)
                     return this.contrast;
 
-                return (float)Formatter.Parse(this.storage["Contrast"], (double)DefaultContrast);
+                return (float)Formatter.Parse(this.storage["Contrast"], DefaultContrast);
             }
             set
             {
                 this.contrast = value;
-                this.storage["Contrast"] = Formatter.ToString((double)value);
+                this.storage["Contrast"] = Formatter.ToString(value);
             }
         }
 
@@ -47,11 +47,11 @@ namespace Anops.Configuration
                 if (size >= 0.0f)
                     return size;
 
-                return (float)Formatter.Parse(storage["Size"], (double)DefaultSize);
+                return (float)Formatter.Parse(storage["Size"], DefaultSize);
             }
             set
             {
-                this.storage["Size"] = Formatter.ToString((double)value);
+                this.storage["Size"] = Formatter.ToString(value);
                 this.size = value;
             }
         }

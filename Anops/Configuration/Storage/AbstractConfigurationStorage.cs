@@ -18,11 +18,9 @@ namespace Anops.Configuration.Storage
 		/// <typeparam name="T">Type of the list elements.</typeparam>
 		public virtual List<T> ParseList<T>(String keyName, ToTypeConverter<T> converter)
 		{
-			String s = this[keyName];
 			// Splitting on commas breaks values that contain commas themselves.
-			String[] tokens = s.Split(new char[]{','});
+			String[] tokens = this[keyName].Split(new char[]{','});
 			List<T> result = new List<T>();
-			String x;
 			foreach (String token in tokens)
 			{
 				if (token.Length < 2)
@@ -30,8 +28,7 @@ namespace Anops.Configuration.Storage
 					continue;
 				}
 
-				x = token.Substring(1, token.Length - 2);
-				result.Add(converter(x));
+				result.Add(converter(token.Substring(1, token.Length - 2)));
 			}
 
 			return result;
