@@ -24,13 +24,13 @@ namespace Anops.Forms.Configuration
         /// Builds the size from a diagonal in inches and a width-to-height ratio such as
         /// RATIO_16_9.
         /// </summary>
-        public MonitorSetting(string aTitle, float diameter, float ratio)
+        public MonitorSetting(string aTitle, float diagonal, float ratio)
         {
             Title = aTitle;
-            float height = 25.4f * diameter;
+            float diagonalMm = 25.4f * diagonal;
             // The diagonal is converted from inches to millimetres, so Height = d / sqrt(1 +
             // ratio²); for a 19 inch 4:3 screen, 482.6 / 1.667 gives Height 290 and Width 386.
-            Height = (int)Math.Round(Math.Sqrt(height * height / (1 + ratio * ratio)));
+            Height = (int)Math.Round(Math.Sqrt(diagonalMm * diagonalMm / (1 + ratio * ratio)));
             Width = (int)Math.Round(Height * ratio);
         }
 
@@ -48,27 +48,27 @@ namespace Anops.Forms.Configuration
                 int i = Title.IndexOf("\"");
                 // The diagonal before the quote mark is parsed with German number format, so
                 // "17,5" reads as 17.5; a title without a number there throws FormatException.
-                double number = double.Parse(Title.Substring(0, i), new CultureInfo("de-DE"));
+                double diagonal = double.Parse(Title.Substring(0, i), new CultureInfo("de-DE"));
                 // Titles naming neither LCD nor TFT have 2 inches taken off the stated diagonal
                 // before the size is worked out.
                 if ((!Title.Contains("LCD") && !Title.Contains("TFT")))
                 {
-                    number -= 2; // Abzug vom Hersteller-Wert
+                    diagonal -= 2; // Abzug vom Hersteller-Wert
                 }
 
                 if (Title.Contains("16:10"))
                 {
                     // For 16:10 the diagonal is sqrt(356) units long; a 22 inch screen gives 474
                     // by 296 mm.
-                    Width = (int)Math.Round(16 * number / Math.Sqrt(356) * 25.4);
-                    Height = (int)Math.Round(10 * number / Math.Sqrt(356) * 25.4);
+                    Width = (int)Math.Round(16 * diagonal / Math.Sqrt(356) * 25.4);
+                    Height = (int)Math.Round(10 * diagonal / Math.Sqrt(356) * 25.4);
                 }
                 else
                 { // 4:3
                     // A 4:3 diagonal is 5 units long, so a 17 inch screen gives 345 by 259 mm;
                     // every title without "16:10" takes this branch.
-                    Width = (int)Math.Round(4 * number / 5d * 25.4);
-                    Height = (int)Math.Round(3 * number / 5d * 25.4);
+                    Width = (int)Math.Round(4 * diagonal / 5d * 25.4);
+                    Height = (int)Math.Round(3 * diagonal / 5d * 25.4);
                 }
             }
         }

@@ -137,12 +137,12 @@ namespace Anops.Forms.Configuration
 		{
 			colorChangePanel.Visible = fixPointShapeBox.Value.Equals(ColorChangeFixPointShape.Title);
 
-			bool game = gameKeySelector.Key != null;
-			if (game)
+			bool keyFixedByShape = gameKeySelector.Key != null;
+			if (keyFixedByShape)
 			{
 				fixPointKeyBox.Key = gameKeySelector.Key;
 			}
-			fixPointKeyBox.Enabled = !game;
+			fixPointKeyBox.Enabled = !keyFixedByShape;
 		}
 
 		private void okButton_Click(object sender, EventArgs e)
