@@ -34,7 +34,7 @@ namespace Anops.Pdf
         {
             // The splash form is attached once per task, so each export shows its own progress
             // window.
-            this.Worker.SplashForm = (Form) new SimpleProgressForm("Daten werden exportiert");
+            this.Worker.SplashForm = new SimpleProgressForm("Daten werden exportiert");
         }
 
         /// <summary>

@@ -110,7 +110,7 @@ namespace Anops.Pdf
 				default: throw new NotImplementedException();
 			}
 
-			TrainingSession session = null, oldestSession = null;
+			TrainingSession session = null, previousPeriodEnd = null;
 			int counter = 0;
 
 			foreach (TrainingSession newsession in aSessions)
@@ -121,7 +121,7 @@ namespace Anops.Pdf
 				// includes the session itself.
 				if (WritePicture(pdfDocument, session, frequency, newsession, sum, null))
 				{
-					oldestSession = session;
+					previousPeriodEnd = session;
 					++counter;
 					// Two pictures fit per page: after every second picture a new page starts,
 					// otherwise blank lines follow.
@@ -141,7 +141,7 @@ namespace Anops.Pdf
 			// the last session before the most recent period change, or against itself, which is
 			// always drawn, if there was none.
 			if (session != null)
-				WritePicture(pdfDocument, oldestSession ?? session, frequency, session, sum, null);
+				WritePicture(pdfDocument, previousPeriodEnd ?? session, frequency, session, sum, null);
 
 			pdfDocument.Close();
 			output.Close();

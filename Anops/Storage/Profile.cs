@@ -106,7 +106,7 @@ namespace Anops.Storage
             Settings = new Settings(settings, TrainerStyle);
             Events = new EventStorage(db.DefaultContext, db.Events);
         }
-        public Profile(string title, string name, ViewPort eyes, ITrainerStyle trainer)
+        public Profile(string title, string name, ViewPort eyes, ITrainerStyle style)
         {
             filename = GetFileName(title, true);
             db = new ProfileDatabase(filename, true);
@@ -116,7 +116,7 @@ namespace Anops.Storage
             Eyes = eyes;
             // The style is stored before Logger and Settings are created, so both receive the
             // chosen trainer rather than whatever an empty settings table yields.
-            TrainerStyle = trainer;
+            TrainerStyle = style;
             
             Logger = new LogStorage(db.DefaultContext, db.Logs, TrainerStyle);
             Sessions = new SessionsStorage(db.DefaultContext, db.Sessions);

@@ -14,14 +14,14 @@ namespace Anops.Storage.Database
 	{
 		private readonly DatabaseContext context;
 		private readonly LogTable storage;
-		private readonly ITrainerStyle trainer;
+		private readonly ITrainerStyle style;
 		private bool importing;
 
-		public LogStorage(DatabaseContext context, LogTable storage, ITrainerStyle trainer)
+		public LogStorage(DatabaseContext context, LogTable storage, ITrainerStyle style)
 		{
 			this.storage = storage;
 			this.context = context;
-			this.trainer = trainer;
+			this.style = style;
 		}
 		public void Clear()
 		{
@@ -76,7 +76,7 @@ namespace Anops.Storage.Database
 		/// </summary>
 		public TrainingSituation Replay(TrainingSession session)
 		{
-			var builder = new SituationBuilder(new TrainingSituation(), this.trainer);
+			var builder = new SituationBuilder(new TrainingSituation(), this.style);
 			this.storage.ForEach(this.context, session.End, new LogTable.DatasetHandler(builder.Insert));
 			return builder.Situation;
 		}

@@ -156,9 +156,8 @@ namespace Anops.Storage.Database
             BuildCache();
             if (sessions == null || sessions.Length == 0) return new TrainingSession[0];
             // Only sessions that begin before the given one count, so it is never included itself.
-            var result = (from sess in sessions where sess.Begin >= session.Begin - duration && sess.Begin < session.Begin
-                          select sess).ToArray();
-            return result;
+            return (from sess in sessions where sess.Begin >= session.Begin - duration && sess.Begin < session.Begin
+                    select sess).ToArray();
         }
 
         /// <summary>

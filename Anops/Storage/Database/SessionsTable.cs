@@ -46,7 +46,7 @@ namespace Anops.Storage.Database
         command.Parameters["@timestamp"].Value = AltaRix.SQLite.DateTimeHelper.DateTimeToEpochSeconds(timestamp);
         // Whole seconds only: the tick count is divided by TicksPerSecond and truncated, so 90.7
         // seconds is stored as 90.
-        command.Parameters["@duration"].Value = duration.Ticks / (Int64) TimeSpan.TicksPerSecond;
+        command.Parameters["@duration"].Value = duration.Ticks / TimeSpan.TicksPerSecond;
 
         context.ExecuteIsolatedNonQuery(command);
       }
