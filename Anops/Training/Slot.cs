@@ -99,7 +99,7 @@ namespace Anops.Training
             }
             private set
             {
-                this.values[IDX_SCORINGS] = (int)value;
+                this.values[IDX_SCORINGS] = value;
             }
         }
 

@@ -29,10 +29,10 @@ namespace Anops.Training
 		/// <param name="angleX">Winkelkoordinate x</param>
 		/// <param name="angleY">Winkelkoordinate y</param>
 		/// <param name="variation">Füge eine Zufallsabweichung um diese Dezimalstelle hinzu.</param>
-		/// <param name="style">Stil des Testpunktes.</param>
-		public TrainingPoint(int angleX, int angleY, float variation, TrainingpointShapes style)
+		/// <param name="shape">Stil des Testpunktes.</param>
+		public TrainingPoint(int angleX, int angleY, float variation, TrainingpointShapes shape)
 		{
-			shape = style;
+			this.shape = shape;
 
 			contrast = ProfilesManager.Instance.Current.Settings.TrainingPoint.Contrast;
 			size = ProfilesManager.Instance.Current.Settings.TrainingPoint.Size;
@@ -87,7 +87,7 @@ namespace Anops.Training
 				case 4:
 					// Seconds to ticks: 0.45 s gives 4,500,000 ticks; anything over one second is
 					// treated as not recognised.
-					reactionTime = new TimeSpan((long) Math.Round(Math.Abs(double.Parse(data[3], CultureInfo.InvariantCulture.NumberFormat)*10000000)));
+					reactionTime = new TimeSpan((long) Math.Round(Math.Abs(double.Parse(data[3], CultureInfo.InvariantCulture.NumberFormat)*TimeSpan.TicksPerSecond)));
 					if (reactionTime.Ticks > TimeSpan.TicksPerSecond)
 					{
 						reactionTime = new TimeSpan(0);
@@ -234,9 +234,9 @@ namespace Anops.Training
 			return val;
 		}
 
-		public void SetRecognized(TrainingpointShapes? style)
+		public void SetRecognized(TrainingpointShapes? seenShape)
 		{
-			if (style != null)
+			if (seenShape != null)
 			{
 				// Reaction time runs from construction to the response, so the point must be
 				// created when it is shown.
@@ -247,7 +247,7 @@ namespace Anops.Training
 				this.reactionTime = TimeSpan.Zero;
 			}
 
-			this.seenshape = style;
+			this.seenshape = seenShape;
 		}
 
 		/// <summary>

@@ -85,7 +85,7 @@ namespace Anops.Training
         public bool IsAfter(TrainingPoint pt)
         {
             return !this.IsEmpty &&
-              (pt.Timestamp - this.end).Value.Ticks / 10000000 > TIMEOUT;
+              (pt.Timestamp - this.end).Value.Ticks / TimeSpan.TicksPerSecond > TIMEOUT;
         }
 
         public bool IsBefore(TrainingPoint pt)

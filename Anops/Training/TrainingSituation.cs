@@ -244,8 +244,7 @@ namespace Anops.Training
 			}
 			else
 			{
-				Slot slot = slots[SlotIndex(x, y)];
-				return slot == null;
+				return slots[SlotIndex(x, y)] == null;
 			}
 		}
 

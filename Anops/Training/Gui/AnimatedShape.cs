@@ -106,14 +106,14 @@ namespace Anops.Training.Gui
 			{
 				// Half the size, rounded up, e.g. width 21 → 11. The getter and setter use the
 				// same offset, so the round trip is exact.
-				int x = Location.X + (int)(System.Math.Ceiling(Size.Width / (float)2));
-				int y = Location.Y + (int)(System.Math.Ceiling(Size.Height / (float)2));
+				int x = Location.X + (int)(System.Math.Ceiling(Size.Width / 2f));
+				int y = Location.Y + (int)(System.Math.Ceiling(Size.Height / 2f));
 				return new Point(x, y);
 			}
 			set
 			{
-				int x = value.X - (int)(System.Math.Ceiling(Size.Width / (float)2));
-				int y = value.Y - (int)(System.Math.Ceiling(Size.Height / (float)2));
+				int x = value.X - (int)(System.Math.Ceiling(Size.Width / 2f));
+				int y = value.Y - (int)(System.Math.Ceiling(Size.Height / 2f));
 				Location = new Point(x, y);
 			}
 		}
@@ -187,13 +187,12 @@ namespace Anops.Training.Gui
 				case AnimationDrawingShape.Cross:
 					Point crossTopRight = new Point(location.X + currentRectangle.Width - 1, location.Y);
 					Point crossBottomLeft = new Point(location.X, location.Y + currentRectangle.Height - 1);
-					Point crossBottomRight2 = new Point(crossTopRight.X, crossBottomLeft.Y);
-					e.Graphics.DrawLine(currentPen, location, crossBottomRight2);
+					Point crossBottomRight = new Point(crossTopRight.X, crossBottomLeft.Y);
+					e.Graphics.DrawLine(currentPen, location, crossBottomRight);
 					e.Graphics.DrawLine(currentPen, crossBottomLeft, crossTopRight);
 					break;
 				case AnimationDrawingShape.Custom:
-					GeometricShape shape = getCurrentCustomGeometricShape();
-					shape.draw(e.Graphics, currentPen, currentBrush, currentRectangle);
+					getCurrentCustomGeometricShape().draw(e.Graphics, currentPen, currentBrush, currentRectangle);
 					break;
 			}
 		}
@@ -251,8 +250,7 @@ namespace Anops.Training.Gui
 		{
 			// BrightnessDelta is applied as a hue shift per step, reaching 200 at the peak by
 			// default.
-			Color color = HsbColor.ShiftHue(BaseColor, step * BrightnessDelta);
-			return color;
+			return HsbColor.ShiftHue(BaseColor, step * BrightnessDelta);
 		}
 
 		protected virtual Size getAnimationShapeSize(int step)
@@ -264,8 +262,7 @@ namespace Anops.Training.Gui
 			int heightDistance = Size.Height - minSize.Height;
 			double widthCurrent = minSize.Width + (widthDistance * progress);
 			double heightCurrent = minSize.Height + (heightDistance * progress);
-			Size size = new Size((int)widthCurrent, (int)heightCurrent);
-			return size;
+			return new Size((int)widthCurrent, (int)heightCurrent);
 		}
 
 		#endregion

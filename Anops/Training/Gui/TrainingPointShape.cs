@@ -153,15 +153,15 @@ namespace Anops.Training.Gui
 
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
-			int keydown;
+			int timeout;
 			TrainingpointShapes? shape;
 			// Input counts only while the one-second response window is open; the style's shape
 			// wins over the point's own shape.
-			if (recognizeTimer.Enabled && (trainingPoint != null) && ProfilesManager.Instance.Current.TrainerStyle.OnKeyDown(e, out shape, out keydown))
+			if (recognizeTimer.Enabled && (trainingPoint != null) && ProfilesManager.Instance.Current.TrainerStyle.OnKeyDown(e, out shape, out timeout))
 			{
 				e.Handled = true;
 				e.SuppressKeyPress = true;
-				OnRecognized(shape ?? TrainingPoint.Shape, keydown);
+				OnRecognized(shape ?? TrainingPoint.Shape, timeout);
 			}
 
 
@@ -173,13 +173,13 @@ namespace Anops.Training.Gui
 
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
-			int keydown;
+			int timeout;
 			TrainingpointShapes? shape;
 			// In der Regel reicht Enter
-			if (recognizeTimer.Enabled && (trainingPoint != null) && ProfilesManager.Instance.Current.TrainerStyle.OnKeyPress(e, out shape, out keydown))
+			if (recognizeTimer.Enabled && (trainingPoint != null) && ProfilesManager.Instance.Current.TrainerStyle.OnKeyPress(e, out shape, out timeout))
 			{
 				e.Handled = true;
-				OnRecognized(shape ?? TrainingPoint.Shape, keydown);
+				OnRecognized(shape ?? TrainingPoint.Shape, timeout);
 			}
 
 			if (!e.Handled)
@@ -207,11 +207,11 @@ namespace Anops.Training.Gui
 
 		protected override void OnMouseClick(MouseEventArgs e)
 		{
-			int keydown;
+			int timeout;
 			TrainingpointShapes? shape;
-			if (recognizeTimer.Enabled && (trainingPoint != null) && ProfilesManager.Instance.Current.TrainerStyle.OnMouseClick(e, out shape, out keydown))
+			if (recognizeTimer.Enabled && (trainingPoint != null) && ProfilesManager.Instance.Current.TrainerStyle.OnMouseClick(e, out shape, out timeout))
 			{
-				OnRecognized(shape ?? TrainingPoint.Shape, keydown);
+				OnRecognized(shape ?? TrainingPoint.Shape, timeout);
 				return;
 			}
 
@@ -225,7 +225,7 @@ namespace Anops.Training.Gui
 				TrainingPoint.SetRecognized(shape);
 			}
 
-			// The trainer style decides the pause before the next point through the keydown value.
+			// The trainer style decides the pause before the next point through the timeout value.
 			nextTimer.Interval = nextTimeout;
 
 			if (Recognized != null)

@@ -141,14 +141,14 @@ namespace Anops.Training.Styles {
 			Single distance, deltascore;
 			// Neighbor slots within the radius get a share of the base score, so weak answers also
 			// pull nearby slots into the next choices.
-			foreach(SlotLocation slots in trainingPoint.Location.SlotsInRadius(Radius)) {
-				dx = Math.Abs(slots.X - trainingPoint.Location.X);
-				dy = Math.Abs(slots.Y - trainingPoint.Location.Y) ;
+			foreach(SlotLocation neighbor in trainingPoint.Location.SlotsInRadius(Radius)) {
+				dx = Math.Abs(neighbor.X - trainingPoint.Location.X);
+				dy = Math.Abs(neighbor.Y - trainingPoint.Location.Y) ;
 				distance = (Single)Math.Sqrt(dx * dx + dy * dy);
 				// Score falls off linearly with distance, e.g. base -3 at distance 2 gives -3 * (1
 				// - 2/5) = -1.8; a slot at the full radius of 5 gets zero.
 				deltascore = baseScore * (1 - distance/Radius);
-				situation.EnscoreSlot(slots.X, slots.Y, deltascore);
+				situation.EnscoreSlot(neighbor.X, neighbor.Y, deltascore);
 			}
 		}
 
@@ -158,7 +158,7 @@ namespace Anops.Training.Styles {
 		internal static SlotLocation SearchNextLocation(ISlotMatrix situation) {
 			// Don't care about current allowed split width, as this is a class feature for trainer styles.
 			Int32 trainingPointIndex = -1;
-			List<SlotLocation> rateringCandidates = SystemSettings.Current.Screen.GetVisibleSlots().Slots().ToList();
+			List<SlotLocation> candidates = SystemSettings.Current.Screen.GetVisibleSlots().Slots().ToList();
 			// Half-normal value divided by 3, so about 99.7% of steps fall within 0..1 and most
 			// stay near 0, favouring the lowest-scored slots.
 			Double step = Math.Abs(RandomNumbers.NextGauss()) / 3;   // gauss distribution of potential slot positions
@@ -167,14 +167,14 @@ namespace Anops.Training.Styles {
 			if(RandomNumbers.ChancePercent(90) && step <= 1) {
 				// Shuffling before the sort spreads slots of equal score randomly, assuming the
 				// sort does not keep the shuffled order deterministic for ties.
-				ListShuffler<SlotLocation>.ShuffleInPlace(rateringCandidates);   // initial shuffle
-				rateringCandidates.Sort(new ScoreComparer(situation));
+				ListShuffler<SlotLocation>.ShuffleInPlace(candidates);   // initial shuffle
+				candidates.Sort(new ScoreComparer(situation));
 				// Only slots before the first one scoring 9.9 or more are eligible, so
 				// well-recognised slots are chosen only by the random fallback.
-				Int32 lastOne = rateringCandidates.FindIndex(slot => situation.GetSlotScore(slot.X, slot.Y) >= 9.9F);
+				Int32 lastOne = candidates.FindIndex(slot => situation.GetSlotScore(slot.X, slot.Y) >= 9.9F);
 				if(lastOne < 0) {
 					// When no slot reaches 9.9, the whole sorted list is eligible.
-					lastOne = rateringCandidates.Count - 1;
+					lastOne = candidates.Count - 1;
 				}
 				// Ceiling makes step 0 pick index 0 and any positive step at least index 1, e.g.
 				// step 0.2 with lastOne 40 gives index 8.
@@ -182,10 +182,10 @@ namespace Anops.Training.Styles {
 			}
 			// Also catches an empty candidate list, although Next(0) then cannot yield a usable
 			// index and the indexer below fails.
-			if(trainingPointIndex < 0 || trainingPointIndex >= rateringCandidates.Count) {   // error, out of bounds
-				trainingPointIndex = RandomNumbers.Next(rateringCandidates.Count);	      // choose a random slot index
+			if(trainingPointIndex < 0 || trainingPointIndex >= candidates.Count) {   // error, out of bounds
+				trainingPointIndex = RandomNumbers.Next(candidates.Count);	      // choose a random slot index
 			}
-			return rateringCandidates[trainingPointIndex];
+			return candidates[trainingPointIndex];
 		}
 	}
 }

@@ -29,11 +29,10 @@ namespace Anops.Training.Gui.FixPointShapes
             {   //bind settings
                 // Attached only after the defaults above are set, so constructing the panel leaves
                 // SettingsChanged false.
-                EventHandler settingsChangedCommand = new EventHandler(SettingChanged);
-                shapeSelection.SelectedValueChanged += new System.EventHandler(settingsChangedCommand);
-                randomizeShapeChange.CheckedChanged += new System.EventHandler(settingsChangedCommand);
-                shapeChangeIntervalTime.ValueChanged += new System.EventHandler(settingsChangedCommand);
-                colorAnimatorSelection.SelectedValueChanged += new System.EventHandler(settingsChangedCommand);
+                shapeSelection.SelectedValueChanged += new System.EventHandler(SettingChanged);
+                randomizeShapeChange.CheckedChanged += new System.EventHandler(SettingChanged);
+                shapeChangeIntervalTime.ValueChanged += new System.EventHandler(SettingChanged);
+                colorAnimatorSelection.SelectedValueChanged += new System.EventHandler(SettingChanged);
             }
         }
 
@@ -65,7 +64,7 @@ namespace Anops.Training.Gui.FixPointShapes
             }
             set {
                 settings = new ColorChangeFixPointShapeSettings(value);
-                updateUiFromFromModel();
+                updateUiFromModel();
                 // The SettingChanged handlers are not gated by ignoreUpdates, so loading the UI
                 // sets the flag. It has to be cleared afterwards.
                 SettingsChanged = false;
@@ -88,14 +87,11 @@ namespace Anops.Training.Gui.FixPointShapes
             if (settings == null) { return; }
 
             settings.ChangeShapeIntervalSeconds = shapeChangeIntervalTime.Value;
-            string animatorTitle = colorAnimatorSelection.Text;
             // The animator is found by its displayed title, so the combo items must be the
             // facade's titles.
-            IColorAnimator animator = colorAnimatorFacade.getAnimatorForTitle(animatorTitle);
-            settings.ColorAnimator = animator;
+            settings.ColorAnimator = colorAnimatorFacade.getAnimatorForTitle(colorAnimatorSelection.Text);
 
-            bool randomize = randomizeShapeChange.Checked;
-            settings.RandomizeShapes = randomize;
+            settings.RandomizeShapes = randomizeShapeChange.Checked;
             // At least one shape always stays checked: unchecking the last one re-checks the
             // first. This needs a non-empty shape list.
             if (shapeSelection.CheckedItems.Count == 0) {
@@ -120,7 +116,7 @@ namespace Anops.Training.Gui.FixPointShapes
 
 
         //update the UI from current model
-        private void updateUiFromFromModel() {
+        private void updateUiFromModel() {
             ignoreUpdates = true;
             // The TrackBar throws unless the stored interval lies within its range of 1 to 30
             // seconds.

@@ -36,8 +36,8 @@ namespace Anops.Training.Gui.FixPointShapes.ColorAnimator
         {
             // The step fraction v is mapped to one of the Count - 1 segments between the stops,
             // e.g. with 3 stops and v = 0.75, i = 1 and the blend runs from stop 1 to stop 2.
-            double v = (double)currentStep / (double)totalSteps;
-            int i = (int)(v * (double)(colors.Count - 1));
+            double v = (double)currentStep / totalSteps;
+            int i = (int)(v * (colors.Count - 1));
             int j = i + 1;
 
 
@@ -51,18 +51,17 @@ namespace Anops.Training.Gui.FixPointShapes.ColorAnimator
             }
 
 
-            CIELab A = colors[i];
-            CIELab B = colors[j];
+            CIELab from = colors[i];
+            CIELab to = colors[j];
             // vd0 is the position inside the segment, e.g. with v = 0.75 and 3 stops, d0 = 1/2 and
             // vd0 = 0.5.
-            double d0 = (double)i / (double)(colors.Count - 1);
-            double vd0 = (v - d0) * ((double)(colors.Count - 1));
+            double d0 = (double)i / (colors.Count - 1);
+            double vd0 = (v - d0) * (colors.Count - 1);
             // The Lab components are truncated to integers before they are converted to RGB.
-            int L1 = (int)(A.L + (B.L - A.L) * vd0);
-            int A1 = (int)(A.A + (B.A - A.A) * vd0);
-            int B1 = (int)(A.B + (B.B - A.B) * vd0);
-            CIELab result = new CIELab(L1, A1, B1);
-            return ColorSpaceConverter.LabtoRGB(result);
+            int L1 = (int)(from.L + (to.L - from.L) * vd0);
+            int A1 = (int)(from.A + (to.A - from.A) * vd0);
+            int B1 = (int)(from.B + (to.B - from.B) * vd0);
+            return ColorSpaceConverter.LabtoRGB(new CIELab(L1, A1, B1));
         }
     }
 
@@ -96,8 +95,7 @@ namespace Anops.Training.Gui.FixPointShapes.ColorAnimator
         /// </summary>
         public override Color getCheckAttractionColor()
         {
-            CIELab Lab = new CIELab(50, -53.412506, 54.324997);
-            return ColorSpaceConverter.LabtoRGB(Lab);
+            return ColorSpaceConverter.LabtoRGB(new CIELab(50, -53.412506, 54.324997));
         }
 
     }
@@ -113,8 +111,7 @@ namespace Anops.Training.Gui.FixPointShapes.ColorAnimator
 
         public override Color getCheckAttractionColor()
         {
-            CIELab Lab = new CIELab(50, 10.337509, 58.15001);
-            return ColorSpaceConverter.LabtoRGB(Lab);
+            return ColorSpaceConverter.LabtoRGB(new CIELab(50, 10.337509, 58.15001));
         }
 
     }
@@ -130,8 +127,7 @@ namespace Anops.Training.Gui.FixPointShapes.ColorAnimator
 
         public override Color getCheckAttractionColor()
         {
-            CIELab Lab = new CIELab(50, 69.625, 66.4375);
-            return ColorSpaceConverter.LabtoRGB(Lab);
+            return ColorSpaceConverter.LabtoRGB(new CIELab(50, 69.625, 66.4375));
         }
 
     }
@@ -149,8 +145,7 @@ namespace Anops.Training.Gui.FixPointShapes.ColorAnimator
 
         public override Color getCheckAttractionColor()
         {
-            CIELab Lab = new CIELab(65, -64.8875, 67.075);
-            return ColorSpaceConverter.LabtoRGB(Lab);
+            return ColorSpaceConverter.LabtoRGB(new CIELab(65, -64.8875, 67.075));
         }
 
     }
@@ -166,8 +161,7 @@ namespace Anops.Training.Gui.FixPointShapes.ColorAnimator
 
         public override Color getCheckAttractionColor()
         {
-            CIELab Lab = new CIELab(65, -8.150002, 70.899994);
-            return ColorSpaceConverter.LabtoRGB(Lab);
+            return ColorSpaceConverter.LabtoRGB(new CIELab(65, -8.150002, 70.899994));
         }
     }
 
@@ -182,8 +176,7 @@ namespace Anops.Training.Gui.FixPointShapes.ColorAnimator
 
         public override Color getCheckAttractionColor()
         {
-            CIELab Lab = new CIELab(65, 46.675003, 74.725006);
-            return ColorSpaceConverter.LabtoRGB(Lab);
+            return ColorSpaceConverter.LabtoRGB(new CIELab(65, 46.675003, 74.725006));
         }
     }
     #endregion
@@ -200,8 +193,7 @@ namespace Anops.Training.Gui.FixPointShapes.ColorAnimator
 
         public override Color getCheckAttractionColor()
         {
-            CIELab Lab = new CIELab(80, -78.275, 79.1875);
-            return ColorSpaceConverter.LabtoRGB(Lab);
+            return ColorSpaceConverter.LabtoRGB(new CIELab(80, -78.275, 79.1875));
         }
 
     }
@@ -217,8 +209,7 @@ namespace Anops.Training.Gui.FixPointShapes.ColorAnimator
 
         public override Color getCheckAttractionColor()
         {
-            CIELab Lab = new CIELab(80, -17.712502, 83.649994);
-            return ColorSpaceConverter.LabtoRGB(Lab);
+            return ColorSpaceConverter.LabtoRGB(new CIELab(80, -17.712502, 83.649994));
         }
     }
 
@@ -233,8 +224,7 @@ namespace Anops.Training.Gui.FixPointShapes.ColorAnimator
 
         public override Color getCheckAttractionColor()
         {
-            CIELab Lab = new CIELab(80, 17.34999, 45.40001);
-            return ColorSpaceConverter.LabtoRGB(Lab);
+            return ColorSpaceConverter.LabtoRGB(new CIELab(80, 17.34999, 45.40001));
         }
     }
     #endregion
