@@ -59,9 +59,9 @@ namespace Anops.Forms.Analyser
         #region Button click handlers
 
         /// <summary>
-        /// Handler of the "Sehfelder" menu item despite its name; it exports in Detailed mode.
+        /// Handler of the "Sehfelder" menu item; it exports in Detailed mode.
         /// </summary>
-        private void detailierteListeToolStripMenuItem_Click(object sender, EventArgs e)
+        private void sehfelderZuDenMonatsendenToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
             // Display export dialog.
@@ -106,7 +106,7 @@ namespace Anops.Forms.Analyser
         /// <summary>
         /// Handler of the "Protokoll der Übungsdauern" menu item; it exports in Compact mode.
         /// </summary>
-        private void kompakteListeToolStripMenuItem_Click(object sender, EventArgs e)
+        private void protokollDerÜbungsdauernToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Display export dialog.
             if (exportDialog.ShowDialog() != DialogResult.OK)
@@ -167,9 +167,7 @@ namespace Anops.Forms.Analyser
             // viewer shows only that session.
             sessionViewer1.Text = CurrentSession.ToLongString();
 
-            TrainingSession sess = ((TrainingSession)listBox1.SelectedItem);
-
-            sessionViewer1.Session = sess;
+            sessionViewer1.Session = CurrentSession;
         }
 
         protected override void Dispose(bool disposing)
@@ -243,14 +241,14 @@ namespace Anops.Forms.Analyser
             this.protokollDerÜbungsdauernToolStripMenuItem.Name = "protokollDerÜbungsdauernToolStripMenuItem";
             this.protokollDerÜbungsdauernToolStripMenuItem.Size = new Size(223, 22);
             this.protokollDerÜbungsdauernToolStripMenuItem.Text = "Protokoll der Übungsdauern";
-            this.protokollDerÜbungsdauernToolStripMenuItem.Click += new EventHandler(this.kompakteListeToolStripMenuItem_Click);
+            this.protokollDerÜbungsdauernToolStripMenuItem.Click += new EventHandler(this.protokollDerÜbungsdauernToolStripMenuItem_Click);
             // 
             // sehfelderZuDenMonatsendenToolStripMenuItem
             // 
             this.sehfelderZuDenMonatsendenToolStripMenuItem.Name = "sehfelderZuDenMonatsendenToolStripMenuItem";
             this.sehfelderZuDenMonatsendenToolStripMenuItem.Size = new Size(223, 22);
             this.sehfelderZuDenMonatsendenToolStripMenuItem.Text = "Sehfelder";
-            this.sehfelderZuDenMonatsendenToolStripMenuItem.Click += new EventHandler(this.detailierteListeToolStripMenuItem_Click);
+            this.sehfelderZuDenMonatsendenToolStripMenuItem.Click += new EventHandler(this.sehfelderZuDenMonatsendenToolStripMenuItem_Click);
             // 
             // toolStripSeparator2
             // 

@@ -193,10 +193,9 @@ namespace Anops.Forms.Analyser
 			if (seconds >= 1.0)
 			{
 				// For example, 400 px over 1800 s gives about 0.22 px per second.
-				double pixelsPerSecond = ((double)barWidth) / Math.Ceiling((session.End - session.Begin).TotalSeconds);
+				double pixelsPerSecond = barWidth / Math.Ceiling((session.End - session.Begin).TotalSeconds);
 
-				DateTime lastEvent = session.Begin;
-				int lastX = (int)Math.Round(Math.Ceiling((lastEvent - session.Begin).TotalSeconds) * pixelsPerSecond);
+				int lastX = 0;
 
 				// Each lost or restored event closes the segment since the previous event in the
 				// current colour, then sets the colour for the next segment. Other event texts are
@@ -210,7 +209,6 @@ namespace Anops.Forms.Analyser
 					// The +1 offset and the 19 px height keep the fill inside the outline drawn
 					// afterwards. Two events in the same second give a zero-width segment.
 					g.FillRectangle(valid ? Brushes.Green : Brushes.Red, barLeft + 1 + lastX, top + 1, x - lastX, 19);
-					lastEvent = timestamp;
 					lastX = x;
 
 					valid = "AttractionRestored".Equals(text);

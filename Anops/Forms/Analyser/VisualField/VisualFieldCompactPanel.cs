@@ -161,13 +161,13 @@ namespace Anops.Forms.Analyser.VisualField
         private void DrawScreenSize(Graphics g)
         {
 
-            // Get the rectangle of the center-zero chart.
-            Size center;
-            Size zero;
-            Size cross;
-            Point point;
-            // The scale of the zero chart is needed to turn angles into plot pixels.
-            GetSizes(g, out center, out zero, out cross, out point);
+            // Get the sizes of the plot.
+            Size size;
+            Size slotSize;
+            Size wholeSize;
+            Point centerPoint;
+            // The slot size is needed to turn angles into plot pixels.
+            GetSizes(g, out size, out slotSize, out wholeSize, out centerPoint);
 
 
             // Fetch the fixpoint coordinate.
@@ -188,15 +188,15 @@ namespace Anops.Forms.Analyser.VisualField
             float thetaBottom = System.Math.Abs(Configuration.SystemSettings.Current.Screen.PixelsYToAngle(bottom));
 
             // Trim all values to smallest value.
-            left = (int)System.Math.Floor(zero.Width * thetaLeft);
-            right = (int)System.Math.Floor(zero.Width * thetaRight);
+            left = (int)System.Math.Floor(slotSize.Width * thetaLeft);
+            right = (int)System.Math.Floor(slotSize.Width * thetaRight);
 
-            top = (int)System.Math.Floor(zero.Height * thetaTop);
-            bottom = (int)System.Math.Floor(zero.Height * thetaBottom);
+            top = (int)System.Math.Floor(slotSize.Height * thetaTop);
+            bottom = (int)System.Math.Floor(slotSize.Height * thetaBottom);
 
             // The outline is placed around the plot origin, so it shows how far the screen reaches
             // from the fixation point in each direction.
-            g.DrawRectangle(Pens.Goldenrod, point.X - left, point.Y - top, left + right, bottom + top);
+            g.DrawRectangle(Pens.Goldenrod, centerPoint.X - left, centerPoint.Y - top, left + right, bottom + top);
 
         }
 
