@@ -20,11 +20,16 @@ namespace Anops.Tests
 	/// <summary>The program's jobs, each through the classes the program joins for it.</summary>
 	public class JobTests
 	{
-		/// <summary>A key stroke as the keyboard delivers it: the key down, then its character unless the key down was handled.</summary>
+		/// <summary>A key stroke as the keyboard delivers it: the key down to a previewing form first and to the control unless the form handled it, then its character unless the key down was handled.</summary>
 		private static void Press(Control control, Keys key, char character = '\0')
 		{
 			var down = new KeyEventArgs(key);
-			typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { down });
+			MethodInfo onKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+			Form form = control.FindForm();
+			if (form != null && form != control && form.KeyPreview)
+				onKeyDown.Invoke(form, new object[] { down });
+			if (!down.Handled)
+				onKeyDown.Invoke(control, new object[] { down });
 			if (character != '\0' && !down.SuppressKeyPress)
 				typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
 					.Invoke(control, new object[] { new KeyPressEventArgs(character) });
@@ -37,6 +42,7 @@ namespace Anops.Tests
 			Profile profile = TestSupport.SelectNewProfile(AnopsTrainerStyle.Instance);
 			profile.Settings.FixPoint.Shape = SimpleFixPointShape.Title;
 			profile.Settings.FixPoint.Timeout = 600; // no attention check while the test runs
+			int raised = 0;
 			using (var form = new TrainerForm())
 			{
 				form.Show();
@@ -61,9 +67,15 @@ namespace Anops.Tests
 
 				Press(panel, Keys.Escape);
 				Assert.False(panel.Running);
-				Press(form, Keys.Escape);
+				panel.TrainingpointMissed += (s, e) => raised++;
+				panel.TrainingpointRecognized += (s, e) => raised++;
+				Press(panel, Keys.Escape);
 				Assert.False(form.Visible);
 			}
+			// A closed trainer shows no more points.
+			for (DateTime until = DateTime.Now.AddSeconds(5); DateTime.Now < until; Thread.Sleep(10))
+				Application.DoEvents();
+			Assert.Equal(0, raised);
 			TrainingSession session = Assert.Single(profile.Sessions);
 			Assert.False(profile.Situations[session].IsEmpty);
 		}

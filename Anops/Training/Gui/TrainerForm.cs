@@ -32,9 +32,11 @@ namespace Anops.Training.Gui {
         }
 
         private void TrainerForm_KeyDown(object sender, KeyEventArgs e) {
-            // Escape closes only while training is stopped, and losing focus also stops it.
+            // Escape closes only while training is stopped, and losing focus also stops it. The
+            // handled key does not reach the panel, which would take it as "go on".
             if( e.KeyCode.Equals( Keys.Escape ) && !this.trainerPanel1.Running ) {
                 this.Close();
+                e.Handled = true;
             }
         }
 

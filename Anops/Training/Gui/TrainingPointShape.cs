@@ -43,6 +43,16 @@ namespace Anops.Training.Gui
 			Enabled = false;
 		}
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				nextTimer.Dispose();
+				recognizeTimer.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
 		#endregion Erstellung
 
 		#region Eigenschaften
